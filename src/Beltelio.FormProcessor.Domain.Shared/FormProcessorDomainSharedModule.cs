@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Beltelio.FormProcessor;
+
+public class FormProcessorDomainSharedModule : AbpModule
+{
+}

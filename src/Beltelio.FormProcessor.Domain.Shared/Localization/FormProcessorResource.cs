@@ -1,0 +1,5 @@
+namespace Beltelio.FormProcessor.Localization;
+
+public class FormProcessorResource
+{
+}
