@@ -1,42 +1,20 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Reflection;
 using System.Text.Json;
 using Beltelio.FormProcessor.Governance;
 using Beltelio.FormProcessor.Inspection.Dtos;
-using Volo.Abp.Authorization.Permissions;
-using Volo.Abp.Modularity;
 using Xunit;
 
 namespace Beltelio.FormProcessor;
 
 public class ContractsTests
 {
-    private static void Load(Type moduleType, List<Type> loaded)
-    {
-        Assert.True(typeof(AbpModule).IsAssignableFrom(moduleType), moduleType.Name);
-        foreach (var dependency in moduleType.GetCustomAttribute<DependsOnAttribute>()?.DependedTypes ?? [])
-        {
-            Load(dependency, loaded);
-        }
-
-        if (!loaded.Contains(moduleType))
-        {
-            loaded.Add(moduleType);
-        }
-    }
-
     [Fact]
     public void Contracts_module_loads_its_dependency_chain_dependencies_first()
     {
-        var loaded = new List<Type>();
-        Load(typeof(FormProcessorApplicationContractsModule), loaded);
-        foreach (var type in loaded)
-        {
-            ((AbpModule)Activator.CreateInstance(type)!).PreConfigureServices(new ServiceConfigurationContext());
-        }
+        var loaded = FormProcessorHost.LoadModules(typeof(FormProcessorApplicationContractsModule))
+            .Select(module => module.GetType()).ToList();
 
         Assert.Equal(7, loaded.Count);
         Assert.Contains(typeof(FormProcessorDomainSharedModule), loaded);
@@ -46,32 +24,24 @@ public class ContractsTests
     [Fact]
     public void Permission_providers_of_the_module_assemblies_define_the_FormProcessor_group()
     {
-        var context = new PermissionDefinitionContext();
-        var providers = typeof(FormProcessorDomainSharedModule).Assembly.GetTypes()
-            .Where(t => t.IsSubclassOf(typeof(PermissionDefinitionProvider)));
-        foreach (var provider in providers)
-        {
-            ((PermissionDefinitionProvider)Activator.CreateInstance(provider)!).Define(context);
-        }
+        var modules = FormProcessorHost.LoadModules(typeof(FormProcessorApplicationContractsModule));
 
-        Assert.Equal(["FormProcessor"], context.Groups);
+        Assert.Equal(["FormProcessor"], FormProcessorHost.DefinePermissions(modules));
     }
 
     [Fact]
     public void Sign_request_binds_good_input_and_refuses_unknown_members_and_empty_configId()
     {
-        var request = JsonSerializer.Deserialize<DemoTaskPolicySignRequestDto>(
-            """{"configId":"c1","allow":["a","b"],"require":["r"],"maxModelCalls":3}""")!;
-        Validator.ValidateObject(request, new ValidationContext(request), true);
+        var request = FormProcessorHost.BindSignRequest(
+            """{"configId":"c1","allow":["a","b"],"require":["r"],"maxModelCalls":3}""");
         Assert.Equal(("c1", 2, "r", 3), (request.ConfigId, request.Allow.Count, request.Require![0], request.MaxModelCalls));
 
         const string extra = """{"configId":"c1","allow":[],"extra":1}""";
-        Assert.Throws<JsonException>(() => JsonSerializer.Deserialize<DemoTaskPolicySignRequestDto>(extra));
+        Assert.Throws<JsonException>(() => FormProcessorHost.BindSignRequest(extra));
         Assert.Throws<Newtonsoft.Json.JsonSerializationException>(
             () => Newtonsoft.Json.JsonConvert.DeserializeObject<DemoTaskPolicySignRequestDto>(extra));
 
-        var empty = JsonSerializer.Deserialize<DemoTaskPolicySignRequestDto>("""{"configId":"","allow":[]}""")!;
-        Assert.Throws<ValidationException>(() => Validator.ValidateObject(empty, new ValidationContext(empty), true));
+        Assert.Throws<ValidationException>(() => FormProcessorHost.BindSignRequest("""{"configId":"","allow":[]}"""));
     }
 
     [Fact]
