@@ -1,5 +1,3 @@
-using Beltelio.FormProcessor.Inspection.Dtos;
-
 namespace Beltelio.FormProcessor.Inspection.Dtos;
 
 public class InputElementDto
