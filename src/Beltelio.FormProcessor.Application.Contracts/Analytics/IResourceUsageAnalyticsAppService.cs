@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -7,7 +8,7 @@ namespace Beltelio.FormProcessor.Analytics;
 
 public interface IResourceUsageAnalyticsAppService : IApplicationService
 {
-    Task<IDictionary<string, System.Tuple<long, long>>> CountUsageAsync(
+    Task<IDictionary<string, Tuple<long, long>>> CountUsageAsync(
         bool forceReload = false,
         CancellationToken cancellationToken = default);
 }
